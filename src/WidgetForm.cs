@@ -148,7 +148,7 @@ namespace DRAVEVIO.Robotics.ProductionScreen
     /// <param name="message">message to log.</param>
     public void WriteToLog(string widget, string message)
     {
-      DRAVEVIO.Robotics.ProductionScreen.Base.ErrorHandler.AddErrorMessage(widget, message);
+      ErrorHandler.AddErrorMessage(widget, message);
     }
 
     /// <summary>
@@ -158,7 +158,7 @@ namespace DRAVEVIO.Robotics.ProductionScreen
     /// <param name="exception">exception to log.</param>
     public void WriteToLog(string widget, Exception exception)
     {
-      DRAVEVIO.Robotics.ProductionScreen.Base.ErrorHandler.AddErrorMessage(widget, exception);
+      ErrorHandler.AddErrorMessage(widget, exception);
     }
 
     /// <summary>
@@ -169,7 +169,7 @@ namespace DRAVEVIO.Robotics.ProductionScreen
     /// <param name="exception">Exception to log.</param>
     public void WriteToLog(string widget, string message, Exception exception)
     {
-      DRAVEVIO.Robotics.ProductionScreen.Base.ErrorHandler.AddErrorMessage(widget, message, exception);
+      ErrorHandler.AddErrorMessage(widget, message, exception);
     }
 
     /// <summary>
