@@ -36,11 +36,8 @@ namespace DRAVEVIO.Robotics.ProductionScreen
       {
         // Built from WidgetSize rather than Size, so any pixel remainder that does not fill a cell
         // is dropped.
-        Size retSize = new Size();
         Size size = WidgetSize;
-        retSize.Width = size.Width * ProductionScreenSettings.WidgetCellWidth;
-        retSize.Height = WidgetSize.Height * ProductionScreenSettings.WidgetCellHeight;
-        return retSize;
+        return new Size(size.Width * ProductionScreenSettings.WidgetCellWidth, size.Height * ProductionScreenSettings.WidgetCellHeight);
       }
     }
 
@@ -88,12 +85,9 @@ namespace DRAVEVIO.Robotics.ProductionScreen
     {
       get
       {
-        Point screenLocation = new Point();
         // Cell coordinates use integer division as well, so a location partway through a cell
         // reports the cell it starts in.
-        screenLocation.X = Location.X / ProductionScreenSettings.WidgetCellWidth;
-        screenLocation.Y = Location.Y / ProductionScreenSettings.WidgetCellHeight;
-        return screenLocation;
+        return new Point(Location.X / ProductionScreenSettings.WidgetCellWidth, Location.Y / ProductionScreenSettings.WidgetCellHeight);
       }
     }
 
