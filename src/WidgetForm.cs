@@ -125,7 +125,7 @@ namespace DRAVEVIO.Robotics.ProductionScreen
     public override bool Install(object sender, object data)
     {
       // Save the input data
-      if (data != null && data is string)
+      if (data is string)
       {
         // Data that is null or not a string leaves the previous value in place, so InData never
         // becomes null.
