@@ -12,7 +12,6 @@ namespace DRAVEVIO.Robotics.ProductionScreen
   /// It handles the grid based size and position of the widget and the input data
   /// passed on installation.
   /// </summary>
-  ///
   [SuppressMessage("Microsoft.Design", "CA1012:AbstractTypesShouldNotHaveConstructors")]
   public class WidgetForm : ControlBase, IWidgetForm
   {
@@ -20,7 +19,7 @@ namespace DRAVEVIO.Robotics.ProductionScreen
     private string _indata = string.Empty;
     private Point _offset = new Point(0, 0);
     /// <summary>
-    /// Input data form the upper layers
+    /// Input data from the upper layers
     /// </summary>
     public string InData
     {
@@ -28,7 +27,7 @@ namespace DRAVEVIO.Robotics.ProductionScreen
     }
 
     /// <summary>
-    /// Clientsize of the current frame
+    /// Client size of the current frame
     /// </summary>
     public Size ScreenSize
     {
@@ -167,7 +166,7 @@ namespace DRAVEVIO.Robotics.ProductionScreen
     }
 
     /// <summary>
-    /// Widget Form Dispose event, overriden in derived class for specific disposing logic.
+    /// Widget Form Dispose event, overridden in derived class for specific disposing logic.
     /// </summary>
     /// <param name="disposing">true if resources should be disposed</param>
     protected override void Dispose(bool disposing)
